@@ -245,8 +245,8 @@ public class SF_MutingPar_2Sensor_V1_00
             InternalState1 = InternalState;
             InternalState = ACTF.__ACTF(InternalS_AOPD_In, InternalState1, __CONST_WORD_32770);
             InternalState1 = InternalState;
-            bool switch11Dropped = (((~(MutingEnable ? 1 : 0) | ~(InternalS_MutingSwitch11 ? 1 : 0)) != 0));
-            InternalStateActiveStore8x11 = ~(switch11Dropped ? 1 : 0) != 0;
+            bool switch11Dropped = (((~(MutingEnable ? 1 : 0) | ~(InternalS_MutingSwitch11 ? 1 : 0)) & 1) != 0);
+            InternalStateActiveStore8x11 = (~(switch11Dropped ? 1 : 0) & 1) != 0;
             InternalState = ACTF.__ACTF(switch11Dropped, ACTF.__ACTF(MutingEnable, (ushort)((uint)__CONST_WORD_49412 | (uint)InternalDiagCodeX), (ushort)((uint)__CONST_WORD_52996 | (uint)InternalDiagCodeX)), InternalState1);
         }
         else if ((__CONST_WORD_33553 == InternalState))
@@ -257,13 +257,13 @@ public class SF_MutingPar_2Sensor_V1_00
             InternalState1 = InternalState;
             InternalState = ACTF.__ACTF(InternalS_AOPD_In, InternalState1, __CONST_WORD_32770);
             InternalState1 = InternalState;
-            bool switch12Dropped = (((~(MutingEnable ? 1 : 0) | ~(InternalS_MutingSwitch12 ? 1 : 0)) != 0));
-            InternalStateActiveStore8x11 = ~(switch12Dropped ? 1 : 0) != 0;
+            bool switch12Dropped = (((~(MutingEnable ? 1 : 0) | ~(InternalS_MutingSwitch12 ? 1 : 0)) & 1) != 0);
+            InternalStateActiveStore8x11 = (~(switch12Dropped ? 1 : 0) & 1) != 0;
             InternalState = ACTF.__ACTF(switch12Dropped, ACTF.__ACTF(MutingEnable, (ushort)((uint)__CONST_WORD_49668 | (uint)InternalDiagCodeX), (ushort)((uint)__CONST_WORD_52996 | (uint)InternalDiagCodeX)), InternalState1);
         }
         else if ((__CONST_WORD_32786 == InternalState))
         {
-            InternalState = ACTF.__ACTF((((~(InternalS_MutingSwitch11 ? 1 : 0) | ~(InternalS_MutingSwitch12 ? 1 : 0)) != 0)), __CONST_WORD_32768, __CONST_WORD_32786);
+            InternalState = ACTF.__ACTF((((~(InternalS_MutingSwitch11 ? 1 : 0) | ~(InternalS_MutingSwitch12 ? 1 : 0)) & 1) != 0), __CONST_WORD_32768, __CONST_WORD_32786);
             InternalState1 = InternalState;
             InternalState = ACTF.__ACTF(InternalS_MutingLamp, InternalState1, __CONST_WORD_49155);
             InternalStateActiveStore8012 = __CONST_BOOL_1;

@@ -34,4 +34,32 @@ public class SF_MutingPar_2Sensor_V1_00Tests
         Assert.True(block.Ready);
         Assert.True(block.S_AOPD_Out);
     }
+
+    private void Start()
+    {
+        Cycle(b => b.Activate = true);
+        Cycle(b => b.Reset = true);
+        Assert.Equal(0x8000, Cycle(b => b.Reset = false));
+    }
+
+    [Fact]
+    public void ParallelMutingHoldsTheAOPDOutput()
+    {
+        Start();
+        Assert.Equal(0x8011, Cycle(b => b.S_MutingSwitch11 = true));
+        Assert.Equal(0x8012, Cycle(b => b.S_MutingSwitch12 = true));
+        Assert.True(block.S_MutingActive);
+        Assert.Equal(0x8012, Cycle(b => b.S_AOPD_In = false));
+        Assert.True(block.S_AOPD_Out);
+        Cycle(b => b.S_AOPD_In = true);
+        Assert.Equal(0x8000, Cycle(b => b.S_MutingSwitch11 = false));
+        Assert.False(block.S_MutingActive);
+        Assert.Equal(0x8000, Cycle(b => b.S_MutingSwitch12 = false));
+        Assert.Equal(0x8311, Cycle(b => b.S_MutingSwitch12 = true));
+        Assert.Equal(0x8012, Cycle(b => b.S_MutingSwitch11 = true));
+        Assert.Equal(0x8000, Cycle(b => b.S_MutingSwitch12 = false));
+        Cycle(b => b.S_MutingSwitch11 = false);
+        Cycle(b => { b.S_MutingSwitch11 = true; b.S_MutingSwitch12 = true; });
+        Assert.Equal(0x8012, Cycle());
+    }
 }
