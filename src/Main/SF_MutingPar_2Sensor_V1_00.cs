@@ -194,7 +194,7 @@ public class SF_MutingPar_2Sensor_V1_00
         R_TRIG_S_MutingSwitch12.CLK = InternalS_MutingSwitch12;
         R_TRIG_S_MutingSwitch12.__R_TRIG();
         Q_R_TRIG_S_MutingSwitch12 = R_TRIG_S_MutingSwitch12.Q;
-        InternalDiagCodeX = (ushort)((uint)ACTF.__ACTF(InternalS_MutingSwitch11, __CONST_WORD_16, __CONST_WORD_0) | (uint)ACTF.__ACTF(InternalS_MutingSwitch12, __CONST_WORD_32, __CONST_WORD_0));
+        InternalDiagCodeX = (ushort)(ACTF.__ACTF(InternalS_MutingSwitch11, __CONST_WORD_16, __CONST_WORD_0) | ACTF.__ACTF(InternalS_MutingSwitch12, __CONST_WORD_32, __CONST_WORD_0));
         InternalState1 = InternalState;
         InternalState = ACTF.__ACTF(Activate, InternalState1, __CONST_WORD_0);
         if ((__CONST_WORD_0 == InternalState))
@@ -213,7 +213,7 @@ public class SF_MutingPar_2Sensor_V1_00
             InternalState1 = InternalState;
             InternalState = ACTF.__ACTF(InternalS_AOPD_In, InternalState1, __CONST_WORD_32770);
             InternalState1 = InternalState;
-            InternalState = ACTF.__ACTF(((((Q_R_TRIG_S_MutingSwitch11 & InternalS_MutingSwitch12 ? 1 : 0) & ~(Q_R_TRIG_S_MutingSwitch12 ? 1 : 0) | (Q_R_TRIG_S_MutingSwitch12 & InternalS_MutingSwitch11 ? 1 : 0) & ~(Q_R_TRIG_S_MutingSwitch11 ? 1 : 0) | ((InternalS_MutingSwitch11 ? 1 : 0) & ~(Q_R_TRIG_S_MutingSwitch11 ? 1 : 0) & ((InternalS_MutingSwitch12 ? 1 : 0) & ~(Q_R_TRIG_S_MutingSwitch12 ? 1 : 0))) | ~(MutingEnable ? 1 : 0) & (Q_R_TRIG_S_MutingSwitch11 ? 1 : 0)) | ~(MutingEnable ? 1 : 0) & (Q_R_TRIG_S_MutingSwitch12 ? 1 : 0)) != 0), ACTF.__ACTF(MutingEnable, (ushort)((uint)__CONST_WORD_49156 | (uint)InternalDiagCodeX), (ushort)((uint)__CONST_WORD_52996 | (uint)InternalDiagCodeX)), InternalState1);
+            InternalState = ACTF.__ACTF(((((Q_R_TRIG_S_MutingSwitch11 & InternalS_MutingSwitch12 ? 1 : 0) & ~(Q_R_TRIG_S_MutingSwitch12 ? 1 : 0) | (Q_R_TRIG_S_MutingSwitch12 & InternalS_MutingSwitch11 ? 1 : 0) & ~(Q_R_TRIG_S_MutingSwitch11 ? 1 : 0) | ((InternalS_MutingSwitch11 ? 1 : 0) & ~(Q_R_TRIG_S_MutingSwitch11 ? 1 : 0) & ((InternalS_MutingSwitch12 ? 1 : 0) & ~(Q_R_TRIG_S_MutingSwitch12 ? 1 : 0))) | ~(MutingEnable ? 1 : 0) & (Q_R_TRIG_S_MutingSwitch11 ? 1 : 0)) | ~(MutingEnable ? 1 : 0) & (Q_R_TRIG_S_MutingSwitch12 ? 1 : 0)) != 0), ACTF.__ACTF(MutingEnable, (ushort)(__CONST_WORD_49156 | InternalDiagCodeX), (ushort)(__CONST_WORD_52996 | InternalDiagCodeX)), InternalState1);
         }
         else if ((__CONST_WORD_32769 == InternalState))
         {
@@ -247,7 +247,7 @@ public class SF_MutingPar_2Sensor_V1_00
             InternalState1 = InternalState;
             bool switch11Dropped = (((~(MutingEnable ? 1 : 0) | ~(InternalS_MutingSwitch11 ? 1 : 0)) & 1) != 0);
             InternalStateActiveStore8x11 = (~(switch11Dropped ? 1 : 0) & 1) != 0;
-            InternalState = ACTF.__ACTF(switch11Dropped, ACTF.__ACTF(MutingEnable, (ushort)((uint)__CONST_WORD_49412 | (uint)InternalDiagCodeX), (ushort)((uint)__CONST_WORD_52996 | (uint)InternalDiagCodeX)), InternalState1);
+            InternalState = ACTF.__ACTF(switch11Dropped, ACTF.__ACTF(MutingEnable, (ushort)(__CONST_WORD_49412 | InternalDiagCodeX), (ushort)(__CONST_WORD_52996 | InternalDiagCodeX)), InternalState1);
         }
         else if ((__CONST_WORD_33553 == InternalState))
         {
@@ -259,7 +259,7 @@ public class SF_MutingPar_2Sensor_V1_00
             InternalState1 = InternalState;
             bool switch12Dropped = (((~(MutingEnable ? 1 : 0) | ~(InternalS_MutingSwitch12 ? 1 : 0)) & 1) != 0);
             InternalStateActiveStore8x11 = (~(switch12Dropped ? 1 : 0) & 1) != 0;
-            InternalState = ACTF.__ACTF(switch12Dropped, ACTF.__ACTF(MutingEnable, (ushort)((uint)__CONST_WORD_49668 | (uint)InternalDiagCodeX), (ushort)((uint)__CONST_WORD_52996 | (uint)InternalDiagCodeX)), InternalState1);
+            InternalState = ACTF.__ACTF(switch12Dropped, ACTF.__ACTF(MutingEnable, (ushort)(__CONST_WORD_49668 | InternalDiagCodeX), (ushort)(__CONST_WORD_52996 | InternalDiagCodeX)), InternalState1);
         }
         else if ((__CONST_WORD_32786 == InternalState))
         {
