@@ -205,15 +205,15 @@ public class SF_MutingPar_2Sensor_V1_00
         {
             InternalState = ACTF.__ACTF(MutingEnable & Q_R_TRIG_S_MutingSwitch11 & Q_R_TRIG_S_MutingSwitch12, __CONST_WORD_32786, __CONST_WORD_32768);
             InternalState1 = InternalState;
-            InternalState = ACTF.__ACTF((((MutingEnable ? 1 : 0) & ~(InternalS_MutingSwitch11 ? 1 : 0) & (Q_R_TRIG_S_MutingSwitch12 ? 1 : 0)) != 0), __CONST_WORD_33553, InternalState1);
+            InternalState = ACTF.__ACTF(MutingEnable & !InternalS_MutingSwitch11 & Q_R_TRIG_S_MutingSwitch12, __CONST_WORD_33553, InternalState1);
             InternalState1 = InternalState;
-            InternalState = ACTF.__ACTF((((MutingEnable & Q_R_TRIG_S_MutingSwitch11 ? 1 : 0) & ~(InternalS_MutingSwitch12 ? 1 : 0)) != 0), __CONST_WORD_32785, InternalState1);
+            InternalState = ACTF.__ACTF(MutingEnable & Q_R_TRIG_S_MutingSwitch11 & !InternalS_MutingSwitch12, __CONST_WORD_32785, InternalState1);
             InternalState1 = InternalState;
             InternalState = ACTF.__ACTF(InternalS_MutingLamp, InternalState1, __CONST_WORD_49155);
             InternalState1 = InternalState;
             InternalState = ACTF.__ACTF(InternalS_AOPD_In, InternalState1, __CONST_WORD_32770);
             InternalState1 = InternalState;
-            InternalState = ACTF.__ACTF(((((Q_R_TRIG_S_MutingSwitch11 & InternalS_MutingSwitch12 ? 1 : 0) & ~(Q_R_TRIG_S_MutingSwitch12 ? 1 : 0) | (Q_R_TRIG_S_MutingSwitch12 & InternalS_MutingSwitch11 ? 1 : 0) & ~(Q_R_TRIG_S_MutingSwitch11 ? 1 : 0) | ((InternalS_MutingSwitch11 ? 1 : 0) & ~(Q_R_TRIG_S_MutingSwitch11 ? 1 : 0) & ((InternalS_MutingSwitch12 ? 1 : 0) & ~(Q_R_TRIG_S_MutingSwitch12 ? 1 : 0))) | ~(MutingEnable ? 1 : 0) & (Q_R_TRIG_S_MutingSwitch11 ? 1 : 0)) | ~(MutingEnable ? 1 : 0) & (Q_R_TRIG_S_MutingSwitch12 ? 1 : 0)) != 0), ACTF.__ACTF(MutingEnable, (ushort)(__CONST_WORD_49156 | InternalDiagCodeX), (ushort)(__CONST_WORD_52996 | InternalDiagCodeX)), InternalState1);
+            InternalState = ACTF.__ACTF(Q_R_TRIG_S_MutingSwitch11 & InternalS_MutingSwitch12 & !Q_R_TRIG_S_MutingSwitch12 | Q_R_TRIG_S_MutingSwitch12 & InternalS_MutingSwitch11 & !Q_R_TRIG_S_MutingSwitch11 | InternalS_MutingSwitch11 & !Q_R_TRIG_S_MutingSwitch11 & (InternalS_MutingSwitch12 & !Q_R_TRIG_S_MutingSwitch12) | !MutingEnable & Q_R_TRIG_S_MutingSwitch11 | !MutingEnable & Q_R_TRIG_S_MutingSwitch12, ACTF.__ACTF(MutingEnable, (ushort)(__CONST_WORD_49156 | InternalDiagCodeX), (ushort)(__CONST_WORD_52996 | InternalDiagCodeX)), InternalState1);
         }
         else if ((__CONST_WORD_32769 == InternalState))
         {
@@ -221,13 +221,13 @@ public class SF_MutingPar_2Sensor_V1_00
             InternalState1 = InternalState;
             InternalState = ACTF.__ACTF(((DiscTimeEntry > __CONST_TIME_4000) | (MaxMutingTime > __CONST_TIME_600000)), __CONST_WORD_49157, InternalState1);
             InternalState1 = InternalState;
-            InternalState = ACTF.__ACTF((((Reset ? 1 : 0) & ~(Q_R_TRIG_Reset ? 1 : 0) & ~(InternalS_StartReset ? 1 : 0)) != 0), __CONST_WORD_49153, InternalState1);
+            InternalState = ACTF.__ACTF(Reset & !Q_R_TRIG_Reset & !InternalS_StartReset, __CONST_WORD_49153, InternalState1);
         }
         else if ((__CONST_WORD_32770 == InternalState))
         {
             InternalState = ACTF.__ACTF(InternalS_AOPD_In & Q_R_TRIG_Reset, __CONST_WORD_32773, __CONST_WORD_32770);
             InternalState1 = InternalState;
-            InternalState = ACTF.__ACTF((((Reset ? 1 : 0) & ~(Q_R_TRIG_Reset ? 1 : 0) & (InternalS_AOPD_In ? 1 : 0)) != 0), __CONST_WORD_49168, InternalState1);
+            InternalState = ACTF.__ACTF(Reset & !Q_R_TRIG_Reset & InternalS_AOPD_In, __CONST_WORD_49168, InternalState1);
         }
         else if ((__CONST_WORD_32773 == InternalState))
         {
@@ -245,8 +245,8 @@ public class SF_MutingPar_2Sensor_V1_00
             InternalState1 = InternalState;
             InternalState = ACTF.__ACTF(InternalS_AOPD_In, InternalState1, __CONST_WORD_32770);
             InternalState1 = InternalState;
-            bool switch11Dropped = (((~(MutingEnable ? 1 : 0) | ~(InternalS_MutingSwitch11 ? 1 : 0)) & 1) != 0);
-            InternalStateActiveStore8x11 = (~(switch11Dropped ? 1 : 0) & 1) != 0;
+            bool switch11Dropped = !MutingEnable | !InternalS_MutingSwitch11;
+            InternalStateActiveStore8x11 = !switch11Dropped;
             InternalState = ACTF.__ACTF(switch11Dropped, ACTF.__ACTF(MutingEnable, (ushort)(__CONST_WORD_49412 | InternalDiagCodeX), (ushort)(__CONST_WORD_52996 | InternalDiagCodeX)), InternalState1);
         }
         else if ((__CONST_WORD_33553 == InternalState))
@@ -257,13 +257,13 @@ public class SF_MutingPar_2Sensor_V1_00
             InternalState1 = InternalState;
             InternalState = ACTF.__ACTF(InternalS_AOPD_In, InternalState1, __CONST_WORD_32770);
             InternalState1 = InternalState;
-            bool switch12Dropped = (((~(MutingEnable ? 1 : 0) | ~(InternalS_MutingSwitch12 ? 1 : 0)) & 1) != 0);
-            InternalStateActiveStore8x11 = (~(switch12Dropped ? 1 : 0) & 1) != 0;
+            bool switch12Dropped = !MutingEnable | !InternalS_MutingSwitch12;
+            InternalStateActiveStore8x11 = !switch12Dropped;
             InternalState = ACTF.__ACTF(switch12Dropped, ACTF.__ACTF(MutingEnable, (ushort)(__CONST_WORD_49668 | InternalDiagCodeX), (ushort)(__CONST_WORD_52996 | InternalDiagCodeX)), InternalState1);
         }
         else if ((__CONST_WORD_32786 == InternalState))
         {
-            InternalState = ACTF.__ACTF((((~(InternalS_MutingSwitch11 ? 1 : 0) | ~(InternalS_MutingSwitch12 ? 1 : 0)) & 1) != 0), __CONST_WORD_32768, __CONST_WORD_32786);
+            InternalState = ACTF.__ACTF(!InternalS_MutingSwitch11 | !InternalS_MutingSwitch12, __CONST_WORD_32768, __CONST_WORD_32786);
             InternalState1 = InternalState;
             InternalState = ACTF.__ACTF(InternalS_MutingLamp, InternalState1, __CONST_WORD_49155);
             InternalStateActiveStore8012 = __CONST_BOOL_1;
@@ -276,15 +276,15 @@ public class SF_MutingPar_2Sensor_V1_00
         {
             InternalState = ACTF.__ACTF(InternalS_MutingLamp & Q_R_TRIG_Reset, __CONST_WORD_32773, __CONST_WORD_49155);
             InternalState1 = InternalState;
-            InternalState = ACTF.__ACTF((((Reset ? 1 : 0) & ~(Q_R_TRIG_Reset ? 1 : 0) & (InternalS_MutingLamp ? 1 : 0)) != 0), __CONST_WORD_49184, InternalState1);
+            InternalState = ACTF.__ACTF(Reset & !Q_R_TRIG_Reset & InternalS_MutingLamp, __CONST_WORD_49184, InternalState1);
         }
         else if ((__CONST_WORD_49156 == (InternalState & __CONST_WORD_49167)))
         {
             InternalState2 = InternalState;
             InternalState1 = InternalState;
-            InternalState = ACTF.__ACTF(((~(InternalS_MutingSwitch11 | InternalS_MutingSwitch12 ? 1 : 0) & (Q_R_TRIG_Reset ? 1 : 0)) != 0), __CONST_WORD_32773, InternalState1);
+            InternalState = ACTF.__ACTF(!(InternalS_MutingSwitch11 | InternalS_MutingSwitch12) & Q_R_TRIG_Reset, __CONST_WORD_32773, InternalState1);
             InternalState1 = InternalState;
-            InternalState = ACTF.__ACTF((((Reset ? 1 : 0) & ~(Q_R_TRIG_Reset ? 1 : 0) & ~(InternalS_MutingSwitch11 | InternalS_MutingSwitch12 ? 1 : 0)) != 0), __CONST_WORD_49200, InternalState1);
+            InternalState = ACTF.__ACTF(Reset & !Q_R_TRIG_Reset & !(InternalS_MutingSwitch11 | InternalS_MutingSwitch12), __CONST_WORD_49200, InternalState1);
         }
         else if ((__CONST_WORD_49157 == InternalState))
         {
@@ -292,15 +292,15 @@ public class SF_MutingPar_2Sensor_V1_00
         }
         else if ((__CONST_WORD_49158 == InternalState))
         {
-            InternalState = ACTF.__ACTF((((~(InternalS_MutingSwitch11 | InternalS_MutingSwitch12 ? 1 : 0) & (Q_R_TRIG_Reset ? 1 : 0)) != 0)), __CONST_WORD_32773, __CONST_WORD_49158);
+            InternalState = ACTF.__ACTF(!(InternalS_MutingSwitch11 | InternalS_MutingSwitch12) & Q_R_TRIG_Reset, __CONST_WORD_32773, __CONST_WORD_49158);
             InternalState1 = InternalState;
-            InternalState = ACTF.__ACTF((((Reset ? 1 : 0) & ~(Q_R_TRIG_Reset ? 1 : 0) & ~(InternalS_MutingSwitch11 | InternalS_MutingSwitch12 ? 1 : 0)) != 0), __CONST_WORD_49216, InternalState1);
+            InternalState = ACTF.__ACTF(Reset & !Q_R_TRIG_Reset & !(InternalS_MutingSwitch11 | InternalS_MutingSwitch12), __CONST_WORD_49216, InternalState1);
         }
         else if ((__CONST_WORD_49159 == InternalState))
         {
-            InternalState = ACTF.__ACTF((((~(InternalS_MutingSwitch11 | InternalS_MutingSwitch12 ? 1 : 0) & (Q_R_TRIG_Reset ? 1 : 0)) != 0)), __CONST_WORD_32773, __CONST_WORD_49159);
+            InternalState = ACTF.__ACTF(!(InternalS_MutingSwitch11 | InternalS_MutingSwitch12) & Q_R_TRIG_Reset, __CONST_WORD_32773, __CONST_WORD_49159);
             InternalState1 = InternalState;
-            InternalState = ACTF.__ACTF((((Reset ? 1 : 0) & ~(Q_R_TRIG_Reset ? 1 : 0) & ~(InternalS_MutingSwitch11 | InternalS_MutingSwitch12 ? 1 : 0)) != 0), __CONST_WORD_49232, InternalState1);
+            InternalState = ACTF.__ACTF(Reset & !Q_R_TRIG_Reset & !(InternalS_MutingSwitch11 | InternalS_MutingSwitch12), __CONST_WORD_49232, InternalState1);
         }
         else if ((__CONST_WORD_49168 == InternalState))
         {
